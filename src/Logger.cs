@@ -15,8 +15,9 @@ namespace GALBENO
 			var builder = new StringBuilder();
 			if(!string.IsNullOrEmpty(format))
 			{
-				// Args are placed by index as in string.Format, so the separator is not used.
-				builder.AppendFormat(format, args);
+				// Args are placed by index as in string.Format, so the separator is not used;
+				// with no args the format is the message as it stands, braces included.
+				builder.Append(args.Length == 0 ? format : string.Format(format, args));
 			}
 			else
 			{

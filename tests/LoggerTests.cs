@@ -39,10 +39,11 @@ namespace GALBENO.Tests
 		public void LogSendsEachLevelToItsDebugMember()
 		{
 			Logger.Log("hp", 7);
+			Logger.Log("{hp:7}");
 			Logger.Log("{1}/{0}", LogType.Warning, 10, 3);
 			Logger.LogWarning("low");
 			Logger.LogError("x", 1);
-			Assert.Equal("hp,7" + n + "Warning: 3/10" + n + "Warning: low" + n, output.ToString());
+			Assert.Equal("hp,7" + n + "{hp:7}" + n + "Warning: 3/10" + n + "Warning: low" + n, output.ToString());
 			Assert.Equal("Error: x,1" + n, error.ToString());
 		}
 
